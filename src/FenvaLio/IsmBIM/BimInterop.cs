@@ -5,6 +5,7 @@ using System.Runtime.ExceptionServices;
 using IsmHub;
 
 using FenvaLio.DgnToBimConverter;
+using FenvaLio.IsmBIMUtilities;
 
 
 namespace FenvaLio.IsmBIM
@@ -66,6 +67,33 @@ namespace FenvaLio.IsmBIM
         /// </summary>
         [SuppressMessage("Microsoft.Security", "CA2151:FieldsWithCriticalTypesShouldBeCriticalFxCopRule")]
         private unsafe IsmHubClient* m_hub = null;
+
+        /// <summary>
+        /// Creates the native hub client for the environment's hub and the briefcase at
+        /// briefcasePath.
+        /// </summary>
+        public BimInterop(HubEnvironment environment, string briefcasePath)
+            {
+            using (WCharFromManagedString briefcase = new WCharFromManagedString(briefcasePath))
+                {
+                unsafe
+                    {
+                    m_hub = Module1.gh((int)environment, briefcase.Get());
+                    }
+                }
+            }
+
+        /// <summary>
+        /// Deletes the native hub client; the handlers created from it must be disposed first.
+        /// </summary>
+        private void clearAllNativeResources()
+            {
+            unsafe
+                {
+                Module1.gi(m_hub);
+                m_hub = null;
+                }
+            }
 
         /// <summary>
         /// Passes the raw hub pointer along, so the handler must not outlive the client it points
@@ -175,6 +203,24 @@ namespace FenvaLio.IsmBIM
 
             [SuppressMessage("Microsoft.Security", "CA2151:FieldsWithCriticalTypesShouldBeCriticalFxCopRule")]
             private unsafe IsmHubClient* m_hub = null;
+
+            /// <summary>
+            /// Opens the hub's briefcase and builds the converter manager over it; the manager stays
+            /// null when the briefcase could not be opened.
+            /// </summary>
+            private unsafe UpdateHandler(IsmHubClient* hub)
+                {
+                m_hub = hub;
+
+                FenvaLio.Dgn.DgnDb* dgnDb = Module1.gj(hub);
+                if (dgnDb != null)
+                    m_dgnToBimManager = new DgnToBimManager(dgnDb);
+                }
+
+            ~UpdateHandler()
+                {
+                Dispose(false);
+                }
 
             /// <summary>
             /// Builds the handler and discards it when its converter manager is missing, so a

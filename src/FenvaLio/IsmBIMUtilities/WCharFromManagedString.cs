@@ -9,6 +9,19 @@ namespace FenvaLio.IsmBIMUtilities
     /// </summary>
     public class WCharFromManagedString : IDisposable
         {
+        /// <summary>
+        /// Copies the string into task memory, for Get to return until Dispose frees it.
+        /// </summary>
+        public WCharFromManagedString(String str)
+            {
+            m_ptr = Marshal.StringToCoTaskMemUni(str);
+            }
+
+        ~WCharFromManagedString()
+            {
+            Dispose(false);
+            }
+
         private void clearAllNativeResources()
             {
             clearNativeResourcesAndUnmanagedMemory();
