@@ -38,7 +38,7 @@ internal static unsafe class Module1
     /// </summary>
     static Module1()
         {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(new EventHandler(DeleteAllClients));
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(new EventHandler(DeleteAllClients));
         }
 
     private static void DeleteAllClients(object source, EventArgs arguments)

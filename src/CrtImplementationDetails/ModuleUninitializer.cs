@@ -1,4 +1,4 @@
-namespace b {
+namespace CrtImplementationDetails {
     /// <summary>
     /// A stack of cleanup handlers that run when the domain unloads or the process exits.
     /// </summary>

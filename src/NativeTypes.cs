@@ -267,7 +267,7 @@ internal struct NativeBlock8A {
 
     #endregion
 }
-namespace b {
+namespace CrtImplementationDetails {
     /// <summary>
     /// An 8-byte opaque native helper object.
     /// </summary>
