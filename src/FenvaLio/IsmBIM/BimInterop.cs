@@ -192,14 +192,14 @@ namespace FenvaLio.IsmBIM
             /// Finalizer-path cleanup: it skips the managed converter manager, which may already be
             /// finalized, and only makes the native call.
             /// </summary>
-            private void ProcessNotResponding()
+            private void clearNativeResources()
                 {
                 unsafe
                     {
                     Module1.gg(m_hub);
                     }
                 }
-            private FenvaLio.DgnToBimConverter.DgnToBimManager m_dgnToBimManager = null;
+            private DgnToBimManager m_dgnToBimManager = null;
 
             [SuppressMessage("Microsoft.Security", "CA2151:FieldsWithCriticalTypesShouldBeCriticalFxCopRule")]
             private unsafe IsmHubClient* m_hub = null;
