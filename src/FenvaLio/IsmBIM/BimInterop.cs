@@ -251,7 +251,7 @@ namespace FenvaLio.IsmBIM
                 else
                     {
                     // wrap up GC Heap Finalizer
-                    ProcessNotResponding();
+                    clearNativeResources();
                     }
                 }
             // Public implementation of Dispose pattern callable by consumers
